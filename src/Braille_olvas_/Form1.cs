@@ -49,10 +49,11 @@ public partial class Form1 : Form
                 config.AppSettings.Settings["honap"].Value = DateTime.Now.Month.ToString();
                 config.AppSettings.Settings["kar_m"].Value = "500000";
                 config.Save();
-                // Drops the cached section so the read of kar_m below sees the value just saved.
+                // Drops the cached section. Mono keeps it cached all the same, so kar_m below is
+                // read from the file, where the value just saved stands.
                 System.Configuration.ConfigurationManager.RefreshSection("appSettings");
             }
-            karakt_maradt.Text = System.Configuration.ConfigurationManager.AppSettings["kar_m"];
+            karakt_maradt.Text = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["kar_m"].Value;
             //Karakterszámláló vége.
             try
             {
@@ -134,7 +135,7 @@ public partial class Form1 : Form
         private void PrintTextContentFile(EpubLocalTextContentFile textContentFile)
         {
             Regex rx = new Regex("&([^;]*);");
-            var docHtmlSource = new HtmlDocument();
+            var docHtmlSource = new HtmlAgilityPack.HtmlDocument();
             docHtmlSource.LoadHtml(textContentFile.Content);
             StringBuilder sb = new StringBuilder();
             foreach (var node in docHtmlSource.DocumentNode.SelectNodes("//text()"))
@@ -186,9 +187,8 @@ public partial class Form1 : Form
                     }
                     if (vezerlo == 2)
                     {
-                        // Example: interrupted in sentence 5, i arrives as 6 and becomes 7, so
-                        // sentence 6 is not read.
-                        i += 1;
+                        // Example: interrupted in sentence 5, i arrives as 6 and stays, so
+                        // sentence 6, the one after the interrupted one, is read next.
                         vezerlo = 0;
                     }
                     if (vezerlo == 3)
@@ -216,10 +216,10 @@ public partial class Form1 : Form
                         System.Configuration.ConfigurationManager.RefreshSection("appSettings");
                         break;
                     }
-                    // IndexOf returns the first occurrence. A sentence whose text appears earlier
-                    // is highlighted there, and that position also drives progress and the resume
-                    // point.
-                    int index1 = tartalom.Text.IndexOf(mondatok[i]);
+                    // The piece starts after the pieces before it and one period each, so a
+                    // repeated sentence is highlighted at its own place, which also drives
+                    // progress and the resume point.
+                    int index1 = mondatok.Take(i).Sum(m => m.Length + 1);
                     tartalom.SelectionStart = index1; // Milyen messze kell pozicionálni a kurzort?
                     tartalom.SelectionLength = mondatok[i].Length; // Milyen hesszú szövegrészt jelöljön ki?
                     // Charged before speaking, by the piece length without the period.
@@ -245,10 +245,11 @@ public partial class Form1 : Form
 
                 // Check result
                     OutputSpeechSynthesisResult(await speechSynthesizer.SpeakTextAsync(text), text);
-                    // After the last piece, the buttons and caret return to the start state, and
-                    // the loop ends since i + 1 equals the count.
+                    // After the last piece, the buttons, caret and any pending request return to
+                    // the start state, and the loop ends since i + 1 equals the count.
                     if (i == mondatok_szama - 1)
                     {
+                        vezerlo = 0;
                         konyvjelzo.Text = "0";
                         g_elore.Enabled = false;
                         g_stop.Enabled = false;
