@@ -71,10 +71,11 @@ namespace Microsoft.CognitiveServices.Speech
             return new SpeechSynthesisResult { Reason = ResultReason.SynthesizingAudioCompleted };
         }
 
+        /// <summary>Cancels on another thread, so that the speech ends after the caller's handler.</summary>
         public Task StopSpeakingAsync()
         {
-            beszed.Cancel();
-            return Task.CompletedTask;
+            CancellationTokenSource leallitando = beszed;
+            return Task.Run(() => leallitando.Cancel());
         }
     }
 }

@@ -54,7 +54,6 @@ namespace Felolvaso.Tests
             foreach (var e in ertekek)
                 config.AppSettings.Settings[e.Key].Value = e.Value;
             config.Save();
-            ConfigurationManager.RefreshSection("appSettings");
         }
 
         public static string Beallitas(string kulcs)
@@ -64,10 +63,31 @@ namespace Felolvaso.Tests
 
         public static Control Vezerlo(string nev) => form.Controls[nev];
 
-        public static void Kattint(string gomb) => ((Button)Vezerlo(gomb)).PerformClick();
+        /// <summary>Clicks from the message loop, so that a dialog it opens doesn't hold the timer.</summary>
+        public static void Kattint(string gomb) => form.BeginInvoke((Action)((Button)Vezerlo(gomb)).PerformClick);
 
-        /// <summary>The pieces the speech stand-in has spoken so far.</summary>
-        public static string[] Elhangzott() => kimenet.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None).Reverse().Skip(1).Reverse().ToArray();
+        /// <summary>A step that waits for the condition, then acts.</summary>
+        public static Func<bool> Amikor(Func<bool> feltetel, Action tett) => () =>
+        {
+            if (!feltetel())
+                return false;
+            tett();
+            return true;
+        };
+
+        /// <summary>What the speech stand-in has spoken so far, a line a piece.</summary>
+        public static string Elhangzott() => kimenet.ToString().Replace(Environment.NewLine, "|");
+
+        /// <summary>Picks the file in the open file dialog.</summary>
+        public static bool Valaszt(string ut)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "E-book megnyitása");
+            if (dialog == null)
+                return false;
+            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = ut;
+            dialog.BeginInvoke((Action)dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick);
+            return true;
+        }
 
         /// <summary>
         /// Runs Program.Main. Each step is tried on every tick until it returns true; after the
@@ -126,7 +146,7 @@ namespace Felolvaso.Tests
                     + $"<manifest><item id=\"ncx\" href=\"toc.ncx\" media-type=\"application/x-dtbncx+xml\"/>{elemek}</manifest><spine toc=\"ncx\">{sorrend}</spine></package>");
                 Ir(zip, "toc.ncx", $"<?xml version=\"1.0\"?><ncx xmlns=\"http://www.daisy.org/z3986/2005/ncx/\" version=\"2005-1\"><head/><docTitle><text>Teszt</text></docTitle><navMap>{pontok}</navMap></ncx>");
                 for (int i = 0; i < oldalak.Length; i++)
-                    Ir(zip, $"p{i}.xhtml", $"<html xmlns=\"http://www.w3.org/1999/xhtml\"><head><title>{i}</title></head><body>{oldalak[i]}</body></html>");
+                    Ir(zip, $"p{i}.xhtml", $"<html xmlns=\"http://www.w3.org/1999/xhtml\"><body>{oldalak[i]}</body></html>");
             }
             return ut;
         }
