@@ -75,7 +75,7 @@ namespace Felolvaso.Tests
             return true;
         };
 
-        /// <summary>What the speech stand-in has spoken so far, a line a piece.</summary>
+        /// <summary>What the speech stand-in has spoken so far, each piece followed by "|".</summary>
         public static string Elhangzott() => kimenet.ToString().Replace(Environment.NewLine, "|");
 
         /// <summary>Picks the file in the open file dialog.</summary>
