@@ -45,7 +45,7 @@ namespace Microsoft.CognitiveServices.Speech
         }
     }
 
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         private readonly SpeechConfig config;
         private CancellationTokenSource beszed = new CancellationTokenSource();
@@ -76,6 +76,12 @@ namespace Microsoft.CognitiveServices.Speech
         {
             CancellationTokenSource leallitando = beszed;
             return Task.Run(() => leallitando.Cancel());
+        }
+
+        /// <summary>Ends any speech still pending.</summary>
+        public void Dispose()
+        {
+            beszed.Cancel();
         }
     }
 }

@@ -77,6 +77,7 @@ namespace Felolvaso.Tests
                         Assert.Equal(szoveg.Length, ((ProgressBar)Vezerlo("progressBar1")).Maximum);
                         Assert.Equal("0", Vezerlo("konyvjelzo").Text);
                         Assert.Equal(konyv, Beallitas("file"));
+                        Assert.Equal("0", Beallitas("konyvjelzo"));
                         Kattint("g_betolt");
                     }),
                     () => Valaszt(rossz),
@@ -110,6 +111,7 @@ namespace Felolvaso.Tests
             {
                 Beallit("file", Konyv("<p>Egy mondat. Még egy. Vége</p>"));
                 Futtat(Amikor(() => true, () => Kattint("g_olvas")),
+                    Amikor(() => Elhangzott().EndsWith(" Még egy|"), () => Assert.Equal(19, ((ProgressBar)Vezerlo("progressBar1")).Value)),
                     Amikor(() => uzenetek.Count == 1 && Gomb("g_olvas"), () =>
                 {
                     int hossz = Tartalom.Text.Length;

@@ -117,6 +117,7 @@ public partial class Form1 : Form
                     progressBar1.Maximum = tartalom.Text.Length;
                     System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
                     config.AppSettings.Settings["file"].Value = fname;
+                    config.AppSettings.Settings["konyvjelzo"].Value = "0";
                     config.Save();
                     System.Configuration.ConfigurationManager.RefreshSection("appSettings"); ;
 
@@ -162,6 +163,7 @@ public partial class Form1 : Form
                 // westeurope.
                 var config = SpeechConfig.FromSubscription(azure_kod.Text.ToString(), "westeurope");
                 config.SpeechSynthesisVoiceName = hangok.SelectedItem.ToString();
+                speechSynthesizer?.Dispose();
                 speechSynthesizer = new SpeechSynthesizer(config);
                 // Continues the count shown in olvasott_char, which is reset only when a book is
                 // loaded.
@@ -225,16 +227,16 @@ public partial class Form1 : Form
                     // Charged before speaking, by the piece length without the period.
                     karmaradt(mondatok[i].Length);
                     olvasott_karakterek = olvasott_karakterek + mondatok[i].Length;
-                    int olvasott_karak = tartalom.Text.Substring(0, tartalom.SelectionStart).Length + olvasott_karakterek;
-                    // ProgressBar.Value throws above Maximum, which is the text length, so the
-                    // value is capped at char_szama.
+                    int olvasott_karak = tartalom.Text.Substring(0, tartalom.SelectionStart).Length + mondatok[i].Length;
+                    // Progress is the end of the piece being read. ProgressBar.Value throws above
+                    // Maximum, which is the text length, so the value is capped at char_szama.
                     if (int.Parse(char_szama.Text) < olvasott_karak)
                     {
                         progressBar1.Value = int.Parse(char_szama.Text);
                     }
                     else 
                     { 
-                        progressBar1.Value = tartalom.Text.Substring(0, tartalom.SelectionStart).Length + olvasott_karakterek;
+                        progressBar1.Value = tartalom.Text.Substring(0, tartalom.SelectionStart).Length + mondatok[i].Length;
                     }
                     
                     olvasott_char.Text = olvasott_karakterek.ToString();
