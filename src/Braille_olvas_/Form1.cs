@@ -236,7 +236,7 @@ public partial class Form1 : Form
                     }
                     else 
                     { 
-                        progressBar1.Value = tartalom.Text.Substring(0, tartalom.SelectionStart).Length + mondatok[i].Length;
+                        progressBar1.Value = olvasott_karak;
                     }
                     
                     olvasott_char.Text = olvasott_karakterek.ToString();
