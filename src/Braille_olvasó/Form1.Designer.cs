@@ -62,7 +62,7 @@ namespace Braille_olvasó
             this.g_betolt.TabIndex = 2;
             this.g_betolt.Text = "E-book betölt";
             this.g_betolt.UseVisualStyleBackColor = true;
-            this.g_betolt.Click += new System.EventHandler(this.button1_Click);
+            this.g_betolt.Click += new System.EventHandler(this.g_betolt_Click);
             // 
             // FileNev
             // 
@@ -140,7 +140,7 @@ namespace Braille_olvasó
             this.g_vissza.TabIndex = 10;
             this.g_vissza.Text = "Vissza";
             this.g_vissza.UseVisualStyleBackColor = true;
-            this.g_vissza.Click += new System.EventHandler(this.g_szunet_Click);
+            this.g_vissza.Click += new System.EventHandler(this.g_vissza_Click);
             // 
             // g_elore
             // 
@@ -170,7 +170,7 @@ namespace Braille_olvasó
             this.g_szunet.TabIndex = 13;
             this.g_szunet.Text = "&Szünet";
             this.g_szunet.UseVisualStyleBackColor = true;
-            this.g_szunet.Click += new System.EventHandler(this.g_szunet_Click_1);
+            this.g_szunet.Click += new System.EventHandler(this.g_szunet_Click);
             // 
             // konyvjelzo
             // 

@@ -89,7 +89,7 @@ public partial class Form1 : Form
             }
         }
         
-        private void button1_Click(object sender, EventArgs e)
+        private void g_betolt_Click(object sender, EventArgs e)
         {
             // PerformClick acts only while g_stop is enabled, that is, during reading. It stops
             // reading before the text is replaced.
@@ -314,9 +314,9 @@ public partial class Form1 : Form
         }
         
         /// <summary>
-        /// Wired to the Vissza button in the designer; it requests the back step (1).
+        /// Wired to the Vissza button; it requests the back step (1).
         /// </summary>
-        private void g_szunet_Click(object sender, EventArgs e)
+        private void g_vissza_Click(object sender, EventArgs e)
         {
             if(vezerlo==0)
             {
@@ -356,7 +356,7 @@ public partial class Form1 : Form
         /// <summary>
         /// Wired to the Szünet button; it requests pause with bookmark (4).
         /// </summary>
-        private void g_szunet_Click_1(object sender, EventArgs e)
+        private void g_szunet_Click(object sender, EventArgs e)
         {
             if (vezerlo == 0)
             {
