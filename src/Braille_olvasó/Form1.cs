@@ -106,7 +106,7 @@ public partial class Form1 : Form
                     tartalom.Text = "";
                     konyvjelzo.Text = "0";
                     olvasott_char.Text= "0";
-                    string fname = dialog.FileName.ToString();
+                    string fname = dialog.FileName;
                     FileNev.Text= fname;
                     EpubBook book = EpubReader.ReadBook(fname);
                     foreach (var textContentFile in book.ReadingOrder)
@@ -119,7 +119,7 @@ public partial class Form1 : Form
                     config.AppSettings.Settings["file"].Value = fname;
                     config.AppSettings.Settings["konyvjelzo"].Value = "0";
                     config.Save();
-                    System.Configuration.ConfigurationManager.RefreshSection("appSettings"); ;
+                    System.Configuration.ConfigurationManager.RefreshSection("appSettings");
 
                 }
                 catch(Exception ex)
@@ -143,8 +143,7 @@ public partial class Form1 : Form
             {
                     sb.AppendLine(node.InnerText.Trim());
             }
-            string stringCleared = sb.ToString();
-            tartalom.Text = tartalom.Text + rx.Replace(stringCleared, String.Empty);
+            tartalom.Text = tartalom.Text + rx.Replace(sb.ToString(), String.Empty);
         }
 
         private async void g_olvas_Click(object sender, EventArgs e)
@@ -158,20 +157,18 @@ public partial class Form1 : Form
             try
             {
             //Az Azure felhő szolgáltatás azonosító kulcsa az azure_kod mezőben van.
-                string s_text;
                 // The region is fixed, so the key in azure_kod must belong to a Speech resource in
                 // westeurope.
-                var config = SpeechConfig.FromSubscription(azure_kod.Text.ToString(), "westeurope");
+                var config = SpeechConfig.FromSubscription(azure_kod.Text, "westeurope");
                 config.SpeechSynthesisVoiceName = hangok.SelectedItem.ToString();
                 speechSynthesizer?.Dispose();
                 speechSynthesizer = new SpeechSynthesizer(config);
                 // Continues the count shown in olvasott_char, which is reset only when a book is
                 // loaded.
                 int olvasott_karakterek = int.Parse(olvasott_char.Text);
-                s_text = tartalom.Text.ToString();
                 // Only '.' ends a sentence, and the period itself is neither spoken nor charged.
                 // Text after the last '.' is the final piece and may be empty.
-                var mondatok = s_text.Split(new char[] { '.' });
+                var mondatok = tartalom.Text.Split(new char[] { '.' });
                 int mondatok_szama = mondatok.Count();
                 // This is the number of '.'-pieces before the caret, so reading starts at the
                 // piece holding the caret. Example: with the caret at 0, Split of "" gives one
@@ -221,13 +218,12 @@ public partial class Form1 : Form
                     // The piece starts after the pieces before it and one period each, so a
                     // repeated sentence is highlighted at its own place, which also drives
                     // progress and the resume point.
-                    int index1 = mondatok.Take(i).Sum(m => m.Length + 1);
-                    tartalom.SelectionStart = index1; // Milyen messze kell pozicionálni a kurzort?
+                    tartalom.SelectionStart = mondatok.Take(i).Sum(m => m.Length + 1); // Milyen messze kell pozicionálni a kurzort?
                     tartalom.SelectionLength = mondatok[i].Length; // Milyen hesszú szövegrészt jelöljön ki?
                     // Charged before speaking, by the piece length without the period.
                     karmaradt(mondatok[i].Length);
                     olvasott_karakterek = olvasott_karakterek + mondatok[i].Length;
-                    int olvasott_karak = tartalom.Text.Substring(0, tartalom.SelectionStart).Length + mondatok[i].Length;
+                    int olvasott_karak = tartalom.SelectionStart + mondatok[i].Length;
                     // Progress is the end of the piece being read. ProgressBar.Value throws above
                     // Maximum, which is the text length, so the value is capped at char_szama.
                     if (int.Parse(char_szama.Text) < olvasott_karak)
@@ -267,7 +263,7 @@ public partial class Form1 : Form
                 }
 
             }
-            catch (Exception olvasd)
+            catch (Exception ex)
             {
                 // Left at 4, so the next Olvasd run stores the caret as bookmark on its first step
                 // and ends. The back, forward and pause handlers act only at 0.
@@ -277,7 +273,7 @@ public partial class Form1 : Form
                 g_szunet.Enabled = false;
                 g_vissza.Enabled = false;
                 g_olvas.Enabled = true;
-                MessageBox.Show("Indítsd újra a programot!" + olvasd.Message, "Hiba...!");
+                MessageBox.Show("Indítsd újra a programot!" + ex.Message, "Hiba...!");
             }
         }
 
@@ -304,7 +300,7 @@ public partial class Form1 : Form
         //A karmaradt levonja a felolvasott karaktereket a havi keretből.
         public void karmaradt(int kivonando)
         {
-            int karakter_i = int.Parse(karakt_maradt.Text.ToString());
+            int karakter_i = int.Parse(karakt_maradt.Text);
             if (karakter_i - kivonando <= 0)
             {
                 MessageBox.Show("Elfogyott az 500000/hónap karakter amit ingyen ad a Microsoft. Használj egy másik Azure fiókot, várj, vagy fizess elő.", "Üzenet");
@@ -378,7 +374,7 @@ public partial class Form1 : Form
         private void g_kodment_Click(object sender, EventArgs e)
         {
             System.Configuration.Configuration config_s = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
-            config_s.AppSettings.Settings["sub"].Value = azure_kod.Text.ToString();
+            config_s.AppSettings.Settings["sub"].Value = azure_kod.Text;
             config_s.AppSettings.Settings["hang"].Value = hangok.SelectedItem.ToString();
             config_s.Save();
             System.Configuration.ConfigurationManager.RefreshSection("appSettings");
@@ -389,7 +385,7 @@ public partial class Form1 : Form
         {
             System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
             // The allowance is written to kar_m only here; karmaradt changes just the label.
-            config.AppSettings.Settings["kar_m"].Value = karakt_maradt.Text.ToString();
+            config.AppSettings.Settings["kar_m"].Value = karakt_maradt.Text;
             config.Save();
             System.Configuration.ConfigurationManager.RefreshSection("appSettings");
 
